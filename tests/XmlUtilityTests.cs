@@ -1,0 +1,37 @@
+using System;
+using System.IO;
+using net.norleria.Utilities;
+using Xunit;
+
+public class Item
+{
+    public string Name;
+}
+
+public class Special : Item
+{
+    public int Count;
+}
+
+public class XmlUtilityTests
+{
+    [Fact]
+    public void SavesOverOldFileAndLoadsBack()
+    {
+        string path = Path.GetTempFileName();
+        File.WriteAllText(path, new string('x', 999));
+        XmlUtility.XmlSerializeTo(path, new Special { Name = "a", Count = 2 });
+        Special special = XmlUtility.XmlDeserializeFrom<Special>(path);
+        Assert.Equal("a", special.Name);
+        Assert.Equal(2, special.Count);
+    }
+
+    [Fact]
+    public void NullTargetWritesNothingAndMissingFileLoadsNull()
+    {
+        string path = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
+        XmlUtility.XmlSerializeTo(path, null);
+        Assert.False(File.Exists(path));
+        Assert.Null(XmlUtility.XmlDeserializeFrom<Item>(path));
+    }
+}
