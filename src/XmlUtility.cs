@@ -13,13 +13,12 @@ namespace net.norleria.Utilities
                 return;
             }
 
-            // Overwrites any existing file (append is false); the writer is opened before the
-            // serializer is built, so a type the serializer rejects still leaves an empty file
-            // behind.
+            // Uses the runtime type, so derived objects keep their own members.
+            XmlSerializer xmlSerializer = new XmlSerializer(target.GetType());
+
+            // Overwrites any existing file (append is false), once the serializer is built.
             using (StreamWriter streamWriter = new StreamWriter(xmlFilePath, false, new UTF8Encoding(false)))
             {
-                // Uses the runtime type, so derived objects keep their own members.
-                XmlSerializer xmlSerializer = new XmlSerializer(target.GetType());
                 xmlSerializer.Serialize(streamWriter, target);
             }
         }

@@ -34,4 +34,13 @@ public class XmlUtilityTests
         Assert.False(File.Exists(path));
         Assert.Null(XmlUtility.XmlDeserializeFrom<Item>(path));
     }
+
+    [Fact]
+    public void RejectedTypeKeepsOldContent()
+    {
+        string path = Path.GetTempFileName();
+        File.WriteAllText(path, "old");
+        Assert.Throws<InvalidOperationException>(() => XmlUtility.XmlSerializeTo(path, new { Name = "b" }));
+        Assert.Equal("old", File.ReadAllText(path));
+    }
 }
