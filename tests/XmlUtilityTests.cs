@@ -6,10 +6,6 @@ using Xunit;
 public class Item
 {
     public string Name;
-}
-
-public class Special : Item
-{
     public int Count;
 }
 
@@ -20,10 +16,10 @@ public class XmlUtilityTests
     {
         string path = Path.GetTempFileName();
         File.WriteAllText(path, new string('x', 999));
-        XmlUtility.XmlSerializeTo(path, new Special { Name = "a", Count = 2 });
-        Special special = XmlUtility.XmlDeserializeFrom<Special>(path);
-        Assert.Equal("a", special.Name);
-        Assert.Equal(2, special.Count);
+        XmlUtility.XmlSerializeTo(path, new Item { Name = "a", Count = 2 });
+        Item item = XmlUtility.XmlDeserializeFrom<Item>(path);
+        Assert.Equal("a", item.Name);
+        Assert.Equal(2, item.Count);
     }
 
     [Fact]
